@@ -9,7 +9,6 @@ namespace JaffaCakeofDOOM
 		static int Main()
 		{
 			Application.EnableVisualStyles();
-			Application.EnableRTLMirroring();
 			// Closing the hidden tray form ends Application.Run and the program.
 			Application.Run(new dummy());
 			return 0;
