@@ -13,8 +13,6 @@ namespace JaffaCakeofDOOM
 	/// </summary>
 	public class TrayMenuTests : System.IDisposable
 	{
-		const string ConfigKey = "HKEY_CURRENT_USER\\SOFTWARE\\Webzen\\MU\\Config";
-
 		dummy form = new dummy();
 
 		public TrayMenuTests()
@@ -48,6 +46,7 @@ namespace JaffaCakeofDOOM
 						dialog = open;
 				if (dialog == null)
 					return;
+				// Mono's message box keeps its text in this field; the help window's is its text box.
 				FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Controls[0].Text);
 				dialog.Close();
@@ -65,9 +64,9 @@ namespace JaffaCakeofDOOM
 
 		void WithResolution(object resolution, System.Action act)
 		{
-			object saved = Registry.GetValue(ConfigKey, "Resolution", null);
 			using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Webzen\\MU\\Config"))
 			{
+				object saved = key.GetValue("Resolution");
 				if (resolution == null)
 					key.DeleteValue("Resolution", false);
 				else
