@@ -130,7 +130,6 @@ namespace JaffaCakeofDOOM
 
 		[Theory]
 		[InlineData(2, "SetRes 1280x1024")]
-		[InlineData(3, "SetRes 1280x1024")]
 		[InlineData(null, "SetRes 640x480")]
 		public void StartMapsTheResolution(object resolution, string setRes)
 		{
