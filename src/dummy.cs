@@ -156,6 +156,7 @@ namespace JaffaCakeofDOOM
 		{
 			jaffahelp hlp=new jaffahelp();
 			hlp.ShowDialog();
+			hlp.Dispose();
 		}
 
 		Int32 GetResolution()
