@@ -104,13 +104,6 @@ namespace JaffaCakeofDOOM
 		}
 
 		[Fact]
-		public void StartSetsTheResolutionThenInstalls()
-		{
-			WithResolution(1, () => Click("start"));
-			Assert.Equal(new[] { "SetRes 800x600", "Install" }, Log());
-		}
-
-		[Fact]
 		public void StopUnInstalls()
 		{
 			WithResolution(1, () => Click("start"));
@@ -129,9 +122,10 @@ namespace JaffaCakeofDOOM
 		}
 
 		[Theory]
+		[InlineData(1, "SetRes 800x600")]
 		[InlineData(2, "SetRes 1280x1024")]
 		[InlineData(null, "SetRes 640x480")]
-		public void StartMapsTheResolution(object resolution, string setRes)
+		public void StartSetsTheResolutionThenInstalls(object resolution, string setRes)
 		{
 			WithResolution(resolution, () => Click("start"));
 			Assert.Equal(new[] { setRes, "Install" }, Log());
